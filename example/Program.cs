@@ -34,8 +34,8 @@ public static class Scenes
         }
         else
         {
-            Add("Plane", new Vector3(15, 12, 1.5f));
-            Add("NightPlane", new Vector3(0, 0, 0));
+            Add("Plane", new Vector3(15, 12, 1.5f)).AddComponent<Renderer>();
+            Add("NightPlane", new Vector3(0, 0, 0)).AddComponent<Renderer>();
             Add("SelectWeaponImage", new Vector3(0, 1, 1));
             Add("CrossHead", new Vector3(0, 1, 1));
             foreach (var name in new[] { "de", "mp", "m4" })
@@ -52,6 +52,14 @@ public static class Scenes
             o.SendMessage("Start");
         }
         return scene.ToArray();
+    }
+
+    public static void Update(GameObject[] scene)
+    {
+        foreach (var o in scene)
+        {
+            o.SendMessage("Update");
+        }
     }
 }
 
@@ -85,13 +93,11 @@ public static class Program
                 level = Application.loadedLevelName;
                 scene = Scenes.Build(level);
             }
-            foreach (var o in scene)
-            {
-                o.SendMessage("Update");
-            }
+            Scenes.Update(scene);
             var shown = scene.Where(o => o.transform.localScale.x != 0 && o.GetComponent<Button>() == null
-                && o.GetComponent<Menu>() == null && o.GetComponent<Game>() == null);
-            var sounding = scene.Where(o => o.GetComponent<AudioSource>()?.isPlaying == true);
+                    && o.GetComponent<Menu>() == null && o.GetComponent<Game>() == null)
+                .Select(o => o.name + (o.GetComponent<Renderer>()?.material.mainTexture is WebCamTexture ? " (webcam view)" : ""));
+            var sounding = scene.Where(o => o.GetComponent<AudioSource>()?.isPlaying == true).Select(o => o.name);
             var webcam = ApplicationStatic.WctCamTexture;
             Console.WriteLine("[" + level + "] shown: " + Names(shown) + "; sound: " + Names(sounding) + "; webcam: " + (webcam != null && webcam.isPlaying ? "playing" : "off"));
         }
@@ -99,6 +105,5 @@ public static class Program
         Console.WriteLine(quit ? "The game quit." : "End of input.");
     }
 
-    private static string Names(IEnumerable<GameObject> objects) =>
-        objects.Any() ? string.Join(", ", objects.Select(o => o.name)) : "none";
+    private static string Names(IEnumerable<string> names) => names.Any() ? string.Join(", ", names) : "none";
 }

@@ -14,7 +14,7 @@ namespace UnityEngine
         public string name { get; internal set; }
     }
 
-    public class WebCamTexture
+    public class WebCamTexture : Texture
     {
         public static WebCamDevice[] devices => new[] { new WebCamDevice { name = "Stand-in camera" } };
 

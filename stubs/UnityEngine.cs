@@ -75,6 +75,20 @@ namespace UnityEngine
     {
     }
 
+    public class Texture
+    {
+    }
+
+    public class Material
+    {
+        public Texture mainTexture { get; set; }
+    }
+
+    public class Renderer : Component
+    {
+        public Material material { get; } = new Material();
+    }
+
     public class GameObject
     {
         private static readonly List<GameObject> scene = new List<GameObject>();

@@ -107,6 +107,8 @@ public class Game : MonoBehaviour
 
         ApplicationStatic.WctCamTexture = new WebCamTexture(deviceName);
         ApplicationStatic.WctCamTexture.Play();
+        GameObject.Find("Plane").GetComponent<Renderer>().material.mainTexture = ApplicationStatic.WctCamTexture;
+        GameObject.Find("NightPlane").GetComponent<Renderer>().material.mainTexture = ApplicationStatic.WctCamTexture;
     }
 
     private void Update()
