@@ -21,7 +21,7 @@ public class Game : MonoBehaviour
         _interstitial = new InterstitialAd(AdUnitIdI);
         this._requestI = new AdRequest.Builder().Build();
 
-        _interstitial.AdClosing += HandleAdLoaded;
+        _interstitial.AdClosing += HandleAdClosing;
         _interstitial.LoadAd(this._requestI);
 
         GameObject.Find("FireButton").GetComponent<Button>().onClick.AddListener(() =>
@@ -123,7 +123,7 @@ public class Game : MonoBehaviour
 
     }
 
-    public void HandleAdLoaded(object sender, EventArgs args)
+    public void HandleAdClosing(object sender, EventArgs args)
     {
         _adClosed = true;
         _interstitial = new InterstitialAd(AdUnitIdI);
